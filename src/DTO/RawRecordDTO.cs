@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace DTO
 {
@@ -57,12 +58,12 @@ namespace DTO
             string[] field = new string[15];
             field = raw.Split(',');
 
-            Date = Convert.ToDateTime(field[1]);
-            OpenPrice = Convert.ToDouble(field[2]);
-            HighPrice = Convert.ToDouble(field[3]);
-            LowPrice = Convert.ToDouble(field[4]);
-            ClosePrice = Convert.ToDouble(field[5]);
-            Volume = Convert.ToInt64(field[6]);
+            Date = Convert.ToDateTime(field[1], CultureInfo.InvariantCulture);
+            OpenPrice = Convert.ToDouble(field[2], CultureInfo.InvariantCulture);
+            HighPrice = Convert.ToDouble(field[3], CultureInfo.InvariantCulture);
+            LowPrice = Convert.ToDouble(field[4], CultureInfo.InvariantCulture);
+            ClosePrice = Convert.ToDouble(field[5], CultureInfo.InvariantCulture);
+            Volume = Convert.ToInt64(field[6], CultureInfo.InvariantCulture);
         }
         #endregion
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DTO;
 using Xunit;
 
@@ -10,7 +11,10 @@ namespace DTO.Tests
         public void GetDataParsesPriceRowAndRejectsHeader()
         {
             RawRecordDTO record = new RawRecordDTO();
-            record.GetData("AAA,2024-01-02,10.5,12.25,9.75,11,1500");
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try { record.GetData("AAA,2024-01-02,10.5,12.25,9.75,11,1500"); }
+            finally { CultureInfo.CurrentCulture = culture; }
 
             Assert.Equal(new DateTime(2024, 1, 2), record.Date);
             Assert.Equal(10.5, record.OpenPrice);
