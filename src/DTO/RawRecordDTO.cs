@@ -55,8 +55,7 @@ namespace DTO
         #region Methods
         public void GetData(string raw)
         {
-            string[] field = new string[15];
-            field = raw.Split(',');
+            string[] field = raw.Split(',');
 
             Date = Convert.ToDateTime(field[1], CultureInfo.InvariantCulture);
             OpenPrice = Convert.ToDouble(field[2], CultureInfo.InvariantCulture);
